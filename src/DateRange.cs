@@ -168,7 +168,7 @@ namespace Bralerio.Windows.Forms
             // Both pickers are set to allow blanks here, while mbAllowBlankDate starts out false.
             // The AllowBlankDate setter overwrites this value on both pickers.
             this.dtpTo.AllowBlankDate = true;
-            this.dtpFrom.Value = new DateTime(0x7d3, 11, 0x1d, 13, 0x26, 8, 0x124);
+            this.dtpFrom.Value = new DateTime(0x7d3, 11, 0x1d, 13, 0x26, 8, 0x114);
             this.dtpFrom.DropDown += new EventHandler(this.RBSDateRange_DropDown);
             this.dtpFrom.CloseUp += new EventHandler(this.RBSDateRange_CloseUp);
             this.dtpFrom.ValueChanged += new EventHandler(this.RBSDateRange_ValueChanged);
