@@ -170,7 +170,7 @@ namespace Bralerio.Windows.Forms
             txtExtension.Text = phoneObject.Extension;
             // The type is set after the texts, so area code and extension keep their loaded text
             // even when the type then disables them.
-            cboPhoneType.SelectedValue = phoneObject.Type;
+            cboPhoneType.SelectedValue = Convert.ToByte(phoneObject.Type);
             chkDefault.Checked = phoneObject.IsDefault;
         }
 
