@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 
 using Xunit;
@@ -9,31 +7,36 @@ namespace Bralerio.Windows.Forms.Tests
 {
 	using TextBox = System.Windows.Forms.TextBox;
 
-	public class DateRangeTests
+	public class DateRangeTests : IDisposable
 	{
 		private static readonly DateTime January = new DateTime(2020, 1, 1);
 		private static readonly DateTime February = new DateTime(2020, 2, 1);
 		private static readonly DateTime March = new DateTime(2020, 3, 1);
 
-		private static DateRange Shown(out DateTimePicker from, out DateTimePicker to, out TextBox other)
+		private readonly DateRange range = new DateRange();
+		private readonly TextBox other = new TextBox();
+		private readonly DateTimePicker from;
+		private readonly DateTimePicker to;
+		private readonly Form form;
+
+		public DateRangeTests()
 		{
-			DateRange range = new DateRange();
-			other = new TextBox();
-			Host.Show(range, other);
+			form = Host.Show(range, other);
 			range.StartDateValue = January;
 			range.EndDateValue = February;
 			from = Host.Find<DateTimePicker>(range, "dtpFrom");
 			to = Host.Find<DateTimePicker>(range, "dtpTo");
-			return range;
+		}
+
+		public void Dispose()
+		{
+			form.Close();
 		}
 
 		[Fact]
 		public void ValidateDateRangeKeepsGoodPairAndPutsChangedFromBack()
 		{
 			Assert.True(new DateRange().ValidateDateRange());
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 
 			from.Value = January.AddDays(10);
 			Assert.True(range.ValidateDateRange());
@@ -41,29 +44,20 @@ namespace Bralerio.Windows.Forms.Tests
 			Assert.Null(Host.MessageShown(() => Assert.False(range.ValidateDateRange())));
 
 			Assert.Equal(new[] { January.AddDays(10), February }, new[] { range.StartDateValue, range.EndDateValue });
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void ValidateDateRangePutsChangedToBack()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
-
 			to.Value = January.AddDays(-1);
 
 			Assert.False(range.ValidateDateRange());
 			Assert.Equal(new[] { January, February }, new[] { range.StartDateValue, range.EndDateValue });
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void LeavingTheGroupChecksTheRangeAndShowsMessageWhenSet()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 			range.ShowErrorMessage = true;
 			range.DateRangeValidateMessage = "Bad range";
 
@@ -72,16 +66,11 @@ namespace Bralerio.Windows.Forms.Tests
 
 			Assert.Equal("Bad range", Host.MessageShown(() => Host.Focus(other)));
 			Assert.Equal(January, range.StartDateValue);
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void DisplayStyleLaysOutOneOrTwoRows()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
-
 			range.DisplayStyle = ControlDisplayStyle.Vertical;
 			range.Height = 90;
 			Assert.True(to.Top > from.Top);
@@ -91,15 +80,11 @@ namespace Bralerio.Windows.Forms.Tests
 			Assert.Equal(21, range.Height);
 			Assert.Equal(from.Top, to.Top);
 			Assert.True(to.Left > from.Right);
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void DateRangeTextAndCheckBoxVisibleSetCaptionAndFromLabel()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 			GroupBox group = Host.Find<GroupBox>(range, "grpBox");
 
 			range.DateRangeText = "Period";
@@ -109,15 +94,11 @@ namespace Bralerio.Windows.Forms.Tests
 			range.CheckBoxVisibile = false;
 			Assert.Equal("Period", group.Text);
 			Assert.False(Host.Find<CheckBox>(range, "chkBox").Visible);
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void CheckedAndCheckStateSwitchTheGroupAndRaiseCheckedChanged()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 			GroupBox group = Host.Find<GroupBox>(range, "grpBox");
 			int changes = 0;
 			range.CheckedChanged += delegate { changes++; };
@@ -127,30 +108,22 @@ namespace Bralerio.Windows.Forms.Tests
 			range.CheckState = CheckState.Checked;
 			Assert.True(group.Enabled);
 			Assert.Equal(2, changes);
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void ClearDateTextClearsEitherSideOrBoth()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 			range.AllowBlankDate = true;
 
 			range.ClearDateText(false, true);
 			Assert.Equal(new[] { false, true }, new[] { range.IsStartDateEmpty, range.IsEndDateEmpty });
 			range.ClearDateText();
 			Assert.Equal(new[] { true, true }, new[] { range.IsStartDateEmpty, range.IsEndDateEmpty });
-			range.FindForm().Close();
 		}
 
 		[Fact]
 		public void PickerSettingsAndEventsPassToBothPickers()
 		{
-			DateTimePicker from, to;
-			TextBox other;
-			DateRange range = Shown(out from, out to, out other);
 			string raised = "";
 			range.ValueChanged += (sender, e) => raised += ((Control)sender).Parent.Name + " ";
 			range.CloseUp += (sender, e) => raised += ((Control)sender).Parent.Name + " ";
@@ -168,11 +141,10 @@ namespace Bralerio.Windows.Forms.Tests
 					new object[] { picker.ShowWeekDay, picker.ShowErrorMessage, picker.ErrorMessage, picker.DateSeperators, picker.MaxDate, picker.CalendarTitleBackColor, picker.DropDownAlign });
 				System.Windows.Forms.DateTimePicker inner = Host.Find<System.Windows.Forms.DateTimePicker>(picker, "dtpDate");
 				inner.Value = March;
-				typeof(System.Windows.Forms.DateTimePicker).GetMethod("OnCloseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inner, new object[] { EventArgs.Empty });
+				Host.CloseUp(inner);
 			}
 
 			Assert.Equal("dtpFrom dtpFrom dtpTo dtpTo ", raised);
-			range.FindForm().Close();
 		}
 	}
 }

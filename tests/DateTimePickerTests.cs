@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 
 using Xunit;
@@ -9,22 +8,27 @@ namespace Bralerio.Windows.Forms.Tests
 {
 	using TextBox = System.Windows.Forms.TextBox;
 
-	public class DateTimePickerTests
+	public class DateTimePickerTests : IDisposable
 	{
-		private static DateTimePicker Shown(out TextBox text, out TextBox other)
+		private readonly DateTimePicker picker = new DateTimePicker();
+		private readonly TextBox other = new TextBox();
+		private readonly TextBox text;
+		private readonly Form form;
+
+		public DateTimePickerTests()
 		{
-			DateTimePicker picker = new DateTimePicker();
-			other = new TextBox();
-			Host.Show(other, picker);
+			form = Host.Show(other, picker);
 			text = Host.Find<TextBox>(picker, "txtBox");
-			return picker;
+		}
+
+		public void Dispose()
+		{
+			form.Close();
 		}
 
 		[Fact]
 		public void TypedDateIsReadOnLeavingAndShownBritishOnEntering()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
 			Assert.Equal(DateTime.Today.ToString("dd MMM yyyy"), text.Text);
 
 			Host.Focus(text);
@@ -38,15 +42,11 @@ namespace Bralerio.Windows.Forms.Tests
 			Assert.Equal("05 Aug 2010", text.Text);
 			Host.Focus(text);
 			Assert.Equal("05/08/2010", text.Text);
-			picker.FindForm().Close();
 		}
 
 		[Fact]
 		public void DateWithoutSeparatorsOrWithMonthNameIsRead()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
-
 			foreach (var entry in new[] { Tuple.Create("01012008", new DateTime(2008, 1, 1)), Tuple.Create("111107", new DateTime(2007, 11, 11)), Tuple.Create("05 Aug 2010", new DateTime(2010, 8, 5)) })
 			{
 				Host.Focus(text);
@@ -54,14 +54,11 @@ namespace Bralerio.Windows.Forms.Tests
 				Host.Focus(other);
 				Assert.Equal(entry.Item2, picker.Value);
 			}
-			picker.FindForm().Close();
 		}
 
 		[Fact]
 		public void UnreadableOrOutOfRangeDateIsClearedWithErrorMessageWhenSet()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
 			picker.MaxDate = new DateTime(2020, 12, 31);
 			picker.ErrorMessage = "Bad date";
 
@@ -77,14 +74,11 @@ namespace Bralerio.Windows.Forms.Tests
 			text.Text = "32/01/2010";
 			Assert.Equal("Bad date", Host.MessageShown(() => Host.Focus(other)));
 			Assert.True(picker.IsEmpty);
-			picker.FindForm().Close();
 		}
 
 		[Fact]
 		public void ClearDateTextBlanksOnlyWhenBlankDatesAreAllowed()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
 			picker.Value = new DateTime(2010, 8, 5);
 
 			picker.ClearDateText();
@@ -94,14 +88,11 @@ namespace Bralerio.Windows.Forms.Tests
 			picker.ClearDateText();
 			Assert.True(picker.IsEmpty);
 			Assert.Equal(DateTime.Today, picker.Value);
-			picker.FindForm().Close();
 		}
 
 		[Fact]
 		public void ShowWeekDayShowsDayWithWeekendInBold()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
 			Label day = Host.Find<Label>(picker, "lblDay");
 
 			picker.ShowWeekDay = true;
@@ -115,39 +106,32 @@ namespace Bralerio.Windows.Forms.Tests
 			Assert.False(day.Font.Bold);
 			picker.ShowWeekDay = false;
 			Assert.False(day.Visible);
-			picker.FindForm().Close();
 		}
 
 		[Fact]
-		public void CalendarEventsReachTheHostAndSettingsReachTheInnerPicker()
+		public void CalendarEventsReachTheHostAndCloseUpShowsTheCalendarDate()
 		{
-			TextBox text, other;
-			DateTimePicker picker = Shown(out text, out other);
 			System.Windows.Forms.DateTimePicker inner = Host.Find<System.Windows.Forms.DateTimePicker>(picker, "dtpDate");
 			string raised = "";
 			Host.Focus(text);
 			picker.DropDown += delegate { raised += "DropDown "; };
 			picker.ValueChanged += delegate { raised += "ValueChanged "; };
 			picker.CloseUp += delegate { raised += "CloseUp"; };
-			text.Text = "0";
-			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-			IntPtr point = (IntPtr)((inner.Height / 2 << 16) | (inner.Width - 8));
-			wndProc.Invoke(inner, new object[] { Message.Create(inner.Handle, 0x0201, (IntPtr)1, point) });
-			wndProc.Invoke(inner, new object[] { Message.Create(inner.Handle, 0x0202, IntPtr.Zero, point) });
+			IntPtr button = (IntPtr)((inner.Height / 2 << 16) | (inner.Width - 8));
+			Host.Send(inner, 0x0201, (IntPtr)1, button);
+			Host.Send(inner, 0x0202, IntPtr.Zero, button);
 			Application.DoEvents();
 			inner.Value = new DateTime(2011, 3, 4);
 			text.Text = "0";
-			typeof(System.Windows.Forms.DateTimePicker).GetMethod("OnCloseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(inner, new object[] { EventArgs.Empty });
+			Host.CloseUp(inner);
 
 			Assert.Equal("DropDown ValueChanged CloseUp", raised);
 			Assert.Equal("04 Mar 2011", text.Text);
-			picker.FindForm().Close();
 		}
 
 		[Fact]
 		public void CalendarSettingsReachTheInnerPicker()
 		{
-			DateTimePicker picker = new DateTimePicker();
 			System.Windows.Forms.DateTimePicker inner = Host.Find<System.Windows.Forms.DateTimePicker>(picker, "dtpDate");
 			Font font = new Font(FontFamily.GenericSansSerif, 11f);
 
@@ -166,7 +150,6 @@ namespace Bralerio.Windows.Forms.Tests
 		[Fact]
 		public void DateConversionsAreTheSameOnDateTimePickerAndDateRange()
 		{
-			DateTimePicker picker = new DateTimePicker();
 			DateRange range = new DateRange();
 			DateTime date = new DateTime(2008, 1, 15);
 

@@ -37,15 +37,32 @@ namespace Bralerio.Windows.Forms.Tests
 		}
 
 		/// <summary>
+		/// Hands a window message, such as a key or mouse message, to the control.
+		/// </summary>
+		public static void Send(Control control, int message, IntPtr wParam, IntPtr lParam)
+		{
+			typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(control, new object[] { Message.Create(control.Handle, message, wParam, lParam) });
+		}
+
+		/// <summary>
 		/// Types the text into the box as WM_CHAR messages, so KeyPress rules apply.
 		/// </summary>
 		public static void Type(Control box, string text)
 		{
-			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 			foreach (char c in text)
 			{
-				wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+				Send(box, 0x0102, (IntPtr)c, IntPtr.Zero);
 			}
+		}
+
+		/// <summary>
+		/// Raises CloseUp on the framework picker as its calendar would; Mono's never does.
+		/// </summary>
+		public static void CloseUp(System.Windows.Forms.DateTimePicker picker)
+		{
+			typeof(System.Windows.Forms.DateTimePicker).GetMethod("OnCloseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(picker, new object[] { EventArgs.Empty });
 		}
 
 		/// <summary>
