@@ -706,8 +706,9 @@ namespace Bralerio.Windows.Forms
 			DataRowView drvValue = (DataRowView)this.cboCountry.SelectedItem;
 			// Choosing the default country enables the State list and locks the free-text State
 			// box; any other country does the reverse. Both controls keep their text or selection
-			// while disabled, so ReadAddress returns StateID and StateOther together.
-			if(Convert.ToInt32(drvValue[this.countrySource.ValueMember]) == this.defaultCountryID)
+			// while disabled, so ReadAddress returns StateID and StateOther together. A source
+			// cleared to null leaves the combo box on its last list, read by its own ValueMember.
+			if(Convert.ToInt32(drvValue[this.countrySource == null ? this.cboCountry.ValueMember : this.countrySource.ValueMember]) == this.defaultCountryID)
 			{
 				this.cboState.Enabled		= true;
 				this.txtState.Enabled = false;

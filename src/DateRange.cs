@@ -194,10 +194,8 @@ namespace Bralerio.Windows.Forms
 
         private void chkBox_CheckedChanged(object sender, EventArgs e)
         {
-            // The group box is flipped rather than set from chkBox.Checked, so it stays in step
-            // only while both start out in agreement (checked and enabled at design time). Setting
-            // Enabled directly elsewhere would leave the two inverted.
-            this.grpBox.Enabled = !this.grpBox.Enabled;
+            // The group box follows the tick box, even while this control is disabled.
+            this.grpBox.Enabled = this.chkBox.Checked;
             if (this.CheckedChangedEvent != null)
             {
                 // The inner control is passed as sender, not this DateRange, and the same is true
@@ -497,10 +495,12 @@ namespace Bralerio.Windows.Forms
         {
             if (displayStyle == ControlDisplayStyle.Vertical)
             {
+                this.lblFrom.Text = "From";
                 this.RBSDateRangeResizeVertical();
             }
             else if (displayStyle == ControlDisplayStyle.Horizontal)
             {
+                this.lblFrom.Text = this.msText + " From";
                 this.RBSDateRangeResizeHorizontal();
             }
         }

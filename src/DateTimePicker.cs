@@ -182,7 +182,7 @@ namespace Bralerio.Windows.Forms
 
 			// The text starts with today's date in international form; dtpDate also defaults to
 			// the current date, so both start on the same day.
-			this.txtBox.Text =System.DateTime.Today.ToString(DATE_INTERNATIONAL);
+			this.txtBox.Text =System.DateTime.Today.ToString(DATE_INTERNATIONAL, System.Globalization.CultureInfo.InvariantCulture);
 
    			this.txtBox.WordWrap = false;
   			this.txtBox.KeyPress += new KeyPressEventHandler(this.txtBox_KeyPress);
@@ -294,13 +294,12 @@ namespace Bralerio.Windows.Forms
 		{
 			if(txtBox.Text.Length != 0)
 			{
-				// Convert.ToDateTime parses with the current culture; the text is in the "dd MMM
-				// yyyy" form written by this control, so a culture that cannot read it will throw
-				// here.
-				dtpDate.Value = System.Convert.ToDateTime(txtBox.Text);
+				// The text is in the "dd MMM yyyy" form that this control writes with the
+				// invariant culture, so it is read back with the same culture.
+				dtpDate.Value = System.Convert.ToDateTime(txtBox.Text, System.Globalization.CultureInfo.InvariantCulture);
                 // While editing, the text is shown as dd/MM/yyyy, which fits the text box
                 // MaxLength of 10.
-                txtBox.Text = dtpDate.Value.ToString(DATE_BRITISH);
+                txtBox.Text = dtpDate.Value.ToString(DATE_BRITISH, System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 
@@ -342,7 +341,7 @@ namespace Bralerio.Windows.Forms
 		///</summary>
 		private void dtpDate_CloseUp(object sender, System.EventArgs e)
 		{
-            txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL);
+            txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL, System.Globalization.CultureInfo.InvariantCulture);
 
             // CloseUp is raised with the inner picker as sender, while DropDown and ValueChanged
             // pass on the sender they receive.
@@ -363,17 +362,21 @@ namespace Bralerio.Windows.Forms
 
             // Every value change rewrites the text box, including changes made while the user is
             // typing in the text box through ValidateLANRERODateTime.
-            txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL);
+            txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL, System.Globalization.CultureInfo.InvariantCulture);
 
             // The first three letters of the English DayOfWeek name are shown, e.g. "Sat".
             this.lblDay.Text =  this.dtpDate.Value.DayOfWeek.ToString().Substring(0,3);                        
             Int16 nDay = (Int16)dtpDate.Value.DayOfWeek;
+            Font oldFont = this.lblDay.Font;
             // Monday (1) through Friday (5) use the normal font; Saturday (6) and Sunday (0) are
             // drawn in bold.
             if ((nDay >= 1) && (nDay <= 5))
                 this.lblDay.Font  = new Font(orignalFont  , orignalFont.Style);
             else
                 lblDay.Font  = new Font(orignalFont  ,FontStyle.Bold);
+            // Until the first change the label shows the control's own font, which stays.
+            if (oldFont != this.Font)
+                oldFont.Dispose();
         }      
 
 		///<summary>
@@ -415,7 +418,7 @@ namespace Bralerio.Windows.Forms
 			// value, so the British editing form is shown only while focused.
 			if(txtBox.Text.Length>0)
 			{
-                txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL);
+                txtBox.Text = dtpDate.Value.ToString(DATE_INTERNATIONAL, System.Globalization.CultureInfo.InvariantCulture);
 			}
 		}
 
@@ -604,7 +607,7 @@ namespace Bralerio.Windows.Forms
 				// international form; the British form is written afterwards so it stays while the
 				// text box has focus.
 				dtpDate.Value =blankDateTime;
-				txtBox.Text =blankDateTime.ToString(DATE_BRITISH);
+				txtBox.Text =blankDateTime.ToString(DATE_BRITISH, System.Globalization.CultureInfo.InvariantCulture);
 				return true;
 			}
 		}

@@ -435,7 +435,8 @@ namespace Bralerio.Windows.Forms
         private void cboPhoneType_SelectedIndexChanged(object sender, EventArgs e)
         {
             // This also fires when Load binds the list. The first row is Office, so area code and
-            // extension start out enabled.
+            // extension start out enabled. Nothing is toggled while no type is selected.
+            if (cboPhoneType.SelectedItem == null) return;
             DataRowView dtvPhoneType = (DataRowView)cboPhoneType.SelectedItem;
             // The cast unboxes the byte stored in TypeID, so it only succeeds while PhoneType's
             // underlying type is byte; any other underlying type throws InvalidCastException.

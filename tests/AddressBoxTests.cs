@@ -77,6 +77,10 @@ namespace Bralerio.Windows.Forms.Tests
 
 			country.SelectedIndex = 0;
 			Assert.Equal(new[] { true, false }, new[] { state.Enabled, stateOthers.Enabled });
+
+			box.CountrySource = null;
+			country.SelectedIndex = 1;
+			Assert.Equal(new[] { false, true }, new[] { state.Enabled, stateOthers.Enabled });
 			box.FindForm().Close();
 		}
 

@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 
 using Xunit;
@@ -127,6 +129,34 @@ namespace Bralerio.Windows.Forms.Tests
 
 			Assert.Equal("DropDown ValueChanged CloseUp", raised);
 			Assert.Equal("04 Mar 2011", text.Text);
+		}
+
+		[Fact]
+		public void CalendarDateIsKeptOnLeavingAndEnteringUnderAnotherCulture()
+		{
+			System.Windows.Forms.DateTimePicker inner = Host.Find<System.Windows.Forms.DateTimePicker>(picker, "dtpDate");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			Thread.CurrentThread.CurrentCulture = new CultureInfo("hu-HU");
+			try
+			{
+				Host.Focus(inner);
+				inner.Value = new DateTime(2011, 3, 4);
+				Host.CloseUp(inner);
+				Host.Focus(text);
+				Host.Focus(other);
+				Assert.False(picker.IsEmpty);
+				Assert.Equal("04 Mar 2011", text.Text);
+
+				Host.Focus(text);
+				Assert.Equal("04/03/2011", text.Text);
+				Host.Focus(other);
+				Assert.Equal(new DateTime(2011, 3, 4), picker.Value);
+				Assert.False(picker.IsEmpty);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
 		}
 
 		[Fact]

@@ -45,6 +45,8 @@ namespace Bralerio.Windows.Forms.Tests
 			ComboBox types = Host.Find<ComboBox>(box, "cboPhoneType");
 			Control[] officeOnly = new Control[] { Host.Find<TextBox>(box, "txtArea"), Host.Find<Label>(box, "lblArea"), Host.Find<TextBox>(box, "txtExtension"), Host.Find<Label>(box, "lblExtension") };
 
+			box.SetPhoneNumber(new Phone { CountryCode = "91", Type = (PhoneType)9 });
+			Assert.Equal(PhoneType.Office, box.GetPhoneNumber().Type);
 			foreach (int index in new[] { 1, 0, 2 })
 			{
 				types.SelectedIndex = index;
