@@ -4,7 +4,6 @@ namespace Bralerio.Windows.Forms
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.InteropServices;
-    using System.Threading;
     using System.Windows.Forms;
 
     public class DateRange : UserControl
@@ -21,10 +20,6 @@ namespace Bralerio.Windows.Forms
         private string msErrorMessage = "Please enter a valid date.";
         private string msRangeValidateMessage = "'From Date' cannot be greater than 'To Date'";
         private string msDateSeperators = "-/ .";
-        private EventHandler CloseUpEvent;
-        private EventHandler DropDownEvent;
-        private EventHandler ValueChangedEvent;
-        private EventHandler CheckedChangedEvent;
         private Container components;
         private GroupBox grpBox;
         private ControlDisplayStyle displayStyle;
@@ -36,113 +31,13 @@ namespace Bralerio.Windows.Forms
         private Label lblTo;
         private Label lblFrom;
 
-        /// <summary>
-        /// These accessors are thread-safe: they swap the delegate with a compare-exchange loop and
-        /// try again if another thread changed it in the meantime.
-        /// </summary>
-        public event EventHandler CheckedChanged
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler checkedChangedEvent = this.CheckedChangedEvent;
-                do
-                {
-                    handler2 = checkedChangedEvent;
-                    checkedChangedEvent = Interlocked.CompareExchange<EventHandler>(ref this.CheckedChangedEvent, (EventHandler) Delegate.Combine(handler2, value), handler2);
-                }
-                while (checkedChangedEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler checkedChangedEvent = this.CheckedChangedEvent;
-                do
-                {
-                    handler2 = checkedChangedEvent;
-                    checkedChangedEvent = Interlocked.CompareExchange<EventHandler>(ref this.CheckedChangedEvent, (EventHandler) Delegate.Remove(handler2, value), handler2);
-                }
-                while (checkedChangedEvent != handler2);
-            }
-        }
+        public event EventHandler CheckedChanged;
 
-        public event EventHandler CloseUp
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler closeUpEvent = this.CloseUpEvent;
-                do
-                {
-                    handler2 = closeUpEvent;
-                    closeUpEvent = Interlocked.CompareExchange<EventHandler>(ref this.CloseUpEvent, (EventHandler) Delegate.Combine(handler2, value), handler2);
-                }
-                while (closeUpEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler closeUpEvent = this.CloseUpEvent;
-                do
-                {
-                    handler2 = closeUpEvent;
-                    closeUpEvent = Interlocked.CompareExchange<EventHandler>(ref this.CloseUpEvent, (EventHandler) Delegate.Remove(handler2, value), handler2);
-                }
-                while (closeUpEvent != handler2);
-            }
-        }
+        public event EventHandler CloseUp;
 
-        public event EventHandler DropDown
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler dropDownEvent = this.DropDownEvent;
-                do
-                {
-                    handler2 = dropDownEvent;
-                    dropDownEvent = Interlocked.CompareExchange<EventHandler>(ref this.DropDownEvent, (EventHandler) Delegate.Combine(handler2, value), handler2);
-                }
-                while (dropDownEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler dropDownEvent = this.DropDownEvent;
-                do
-                {
-                    handler2 = dropDownEvent;
-                    dropDownEvent = Interlocked.CompareExchange<EventHandler>(ref this.DropDownEvent, (EventHandler) Delegate.Remove(handler2, value), handler2);
-                }
-                while (dropDownEvent != handler2);
-            }
-        }
+        public event EventHandler DropDown;
 
-        public event EventHandler ValueChanged
-        {
-            add
-            {
-                EventHandler handler2;
-                EventHandler valueChangedEvent = this.ValueChangedEvent;
-                do
-                {
-                    handler2 = valueChangedEvent;
-                    valueChangedEvent = Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, (EventHandler) Delegate.Combine(handler2, value), handler2);
-                }
-                while (valueChangedEvent != handler2);
-            }
-            remove
-            {
-                EventHandler handler2;
-                EventHandler valueChangedEvent = this.ValueChangedEvent;
-                do
-                {
-                    handler2 = valueChangedEvent;
-                    valueChangedEvent = Interlocked.CompareExchange<EventHandler>(ref this.ValueChangedEvent, (EventHandler) Delegate.Remove(handler2, value), handler2);
-                }
-                while (valueChangedEvent != handler2);
-            }
-        }
+        public event EventHandler ValueChanged;
 
         [DllImport("msvcr70.dll", CallingConvention=CallingConvention.Cdecl, EntryPoint="_controlfp")]
         public static extern int _controlfp(int n, int mask);
@@ -196,11 +91,11 @@ namespace Bralerio.Windows.Forms
         {
             // The group box follows the tick box, even while this control is disabled.
             this.grpBox.Enabled = this.chkBox.Checked;
-            if (this.CheckedChangedEvent != null)
+            if (this.CheckedChanged != null)
             {
                 // The inner control is passed as sender, not this DateRange, and the same is true
                 // for the other forwarded events.
-                this.CheckedChangedEvent(sender, e);
+                this.CheckedChanged(sender, e);
             }
         }
 
@@ -360,17 +255,17 @@ namespace Bralerio.Windows.Forms
 
         private void RBSDateRange_CloseUp(object sender, EventArgs e)
         {
-            if (this.CloseUpEvent != null)
+            if (this.CloseUp != null)
             {
-                this.CloseUpEvent(sender, e);
+                this.CloseUp(sender, e);
             }
         }
 
         private void RBSDateRange_DropDown(object sender, EventArgs e)
         {
-            if (this.DropDownEvent != null)
+            if (this.DropDown != null)
             {
-                this.DropDownEvent(sender, e);
+                this.DropDown(sender, e);
             }
         }
 
@@ -416,9 +311,9 @@ namespace Bralerio.Windows.Forms
 
         private void RBSDateRange_ValueChanged(object sender, EventArgs e)
         {
-            if (this.ValueChangedEvent != null)
+            if (this.ValueChanged != null)
             {
-                this.ValueChangedEvent(sender, e);
+                this.ValueChanged(sender, e);
             }
         }
 
