@@ -52,7 +52,7 @@ namespace Bralerio.Windows.Forms
             // caption at (2, 3).
             this.grpBox.Text = "       " + this.msText;
             this.displayStyle = ControlDisplayStyle.Horizontal;
-            this.dtpTo.Value = new DateTime(0x7d3, 11, 0x1d, 13, 0x26, 8, 0x114);
+            this.dtpTo.Value = new DateTime(2003, 11, 29, 13, 38, 8, 276);
             this.dtpTo.DropDown += new EventHandler(this.RBSDateRange_DropDown);
             this.dtpTo.CloseUp += new EventHandler(this.RBSDateRange_CloseUp);
             this.dtpTo.ValueChanged += new EventHandler(this.RBSDateRange_ValueChanged);
@@ -63,7 +63,7 @@ namespace Bralerio.Windows.Forms
             // Both pickers are set to allow blanks here, while mbAllowBlankDate starts out false.
             // The AllowBlankDate setter overwrites this value on both pickers.
             this.dtpTo.AllowBlankDate = true;
-            this.dtpFrom.Value = new DateTime(0x7d3, 11, 0x1d, 13, 0x26, 8, 0x114);
+            this.dtpFrom.Value = new DateTime(2003, 11, 29, 13, 38, 8, 276);
             this.dtpFrom.DropDown += new EventHandler(this.RBSDateRange_DropDown);
             this.dtpFrom.CloseUp += new EventHandler(this.RBSDateRange_CloseUp);
             this.dtpFrom.ValueChanged += new EventHandler(this.RBSDateRange_ValueChanged);
@@ -168,7 +168,7 @@ namespace Bralerio.Windows.Forms
             this.grpBox.Controls.Add(this.lblFrom);
             this.grpBox.Location = new Point(-2, -13);
             this.grpBox.Name = "grpBox";
-            this.grpBox.Size = new Size(300, 0x25);
+            this.grpBox.Size = new Size(300, 37);
             this.grpBox.TabIndex = 1;
             this.grpBox.TabStop = false;
             this.grpBox.Text = "       Date Range";
@@ -179,45 +179,45 @@ namespace Bralerio.Windows.Forms
             this.dtpTo.CalendarTitleBackColor = SystemColors.ActiveCaption;
             this.dtpTo.CalendarTitleForeColor = SystemColors.ActiveCaptionText;
             this.dtpTo.CalendarTrailingForeColor = SystemColors.GrayText;
-            this.dtpTo.Location = new Point(0xb7, 13);
+            this.dtpTo.Location = new Point(183, 13);
             this.dtpTo.Name = "dtpTo";
             this.dtpTo.Size = new Size(100, 20);
             this.dtpTo.TabIndex = 3;
-            this.dtpTo.Value = new DateTime(0x7d3, 12, 1, 0x11, 0x2e, 0x3a, 934);
+            this.dtpTo.Value = new DateTime(2003, 12, 1, 17, 46, 58, 934);
             this.dtpFrom.CalendarFont = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.dtpFrom.CalendarForeColor = SystemColors.ControlText;
             this.dtpFrom.CalendarMonthBackground = SystemColors.Window;
             this.dtpFrom.CalendarTitleBackColor = SystemColors.ActiveCaption;
             this.dtpFrom.CalendarTitleForeColor = SystemColors.ActiveCaptionText;
             this.dtpFrom.CalendarTrailingForeColor = SystemColors.GrayText;
-            this.dtpFrom.Location = new Point(0x38, 13);
+            this.dtpFrom.Location = new Point(56, 13);
             this.dtpFrom.Name = "dtpFrom";
             this.dtpFrom.Size = new Size(100, 20);
             this.dtpFrom.TabIndex = 2;
-            this.dtpFrom.Value = new DateTime(0x7d3, 12, 1, 0x11, 0x2e, 0x3a, 919);
+            this.dtpFrom.Value = new DateTime(2003, 12, 1, 17, 46, 58, 919);
             this.lblTo.AutoSize = true;
-            this.lblTo.Location = new Point(0xa2, 15);
+            this.lblTo.Location = new Point(162, 15);
             this.lblTo.Name = "lblTo";
-            this.lblTo.Size = new Size(0x11, 0x10);
+            this.lblTo.Size = new Size(17, 16);
             this.lblTo.TabIndex = 0;
             this.lblTo.Text = "&To";
             this.lblFrom.AutoSize = true;
-            this.lblFrom.Location = new Point(0x17, 15);
+            this.lblFrom.Location = new Point(23, 15);
             this.lblFrom.Name = "lblFrom";
-            this.lblFrom.Size = new Size(0x1f, 0x10);
+            this.lblFrom.Size = new Size(31, 16);
             this.lblFrom.TabIndex = 0;
             this.lblFrom.Text = "&From";
             this.chkBox.Checked = true;
             this.chkBox.CheckState = CheckState.Checked;
             this.chkBox.Location = new Point(2, 3);
             this.chkBox.Name = "chkBox";
-            this.chkBox.Size = new Size(14, 0x10);
+            this.chkBox.Size = new Size(14, 16);
             this.chkBox.TabIndex = 0;
             this.chkBox.Text = "chkSelect";
             base.Controls.Add(this.chkBox);
             base.Controls.Add(this.grpBox);
             base.Name = "DateRange";
-            base.Size = new Size(0x11a, 0x15);
+            base.Size = new Size(282, 21);
             this.grpBox.ResumeLayout(false);
             base.ResumeLayout(false);
         }
@@ -319,16 +319,16 @@ namespace Bralerio.Windows.Forms
 
         private void RBSDateRangeResizeHorizontal()
         {
-            base.Height = 0x15;
+            base.Height = 21;
             // The group box starts at x = -2 and is 17 pixels wider than the control, so its left
             // and right frame lines fall outside the visible area.
-            this.grpBox.Width = base.Width + 0x11;
+            this.grpBox.Width = base.Width + 17;
             // The y = -13 offset pushes the caption and top border above the 21-pixel control
             // height, so in horizontal mode only the labels and pickers show.
             this.grpBox.Location = new Point(-2, -13);
-            this.grpBox.Height = 0x25;
+            this.grpBox.Height = 37;
             this.chkBox.Location = new Point(2, 3);
-            this.lblFrom.Location = new Point(0x17, 15);
+            this.lblFrom.Location = new Point(23, 15);
             this.dtpFrom.Location = new Point(this.lblFrom.Left + this.lblFrom.Width + 2, 13);
             this.lblTo.Top = 15;
             this.dtpTo.Top = 13;
@@ -349,8 +349,8 @@ namespace Bralerio.Windows.Forms
             {
                 this.grpBox.Location = new Point(0, 0);
                 this.chkBox.Location = new Point(12, 0);
-                this.lblFrom.Location = new Point(10, 0x15);
-                this.lblTo.Location = new Point(10, 0x33);
+                this.lblFrom.Location = new Point(10, 21);
+                this.lblTo.Location = new Point(10, 51);
                 int num = (base.Height - 10) / 2;
                 int num2 = 0;
                 int num3 = this.lblFrom.Width + this.lblFrom.Left;
