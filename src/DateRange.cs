@@ -334,11 +334,11 @@ namespace Bralerio.Windows.Forms
             this.dtpTo.Top = 13;
             // Both pickers get the same width. The 50 pixels cover the gaps and the "To" label.
             // For example, Width 282 with lblFrom.Width 31 gives (282 - 31 - 50) / 2 = 100.
-            int num = ((base.Width - this.lblFrom.Width) - 50) / 2;
-            this.dtpFrom.Width = num;
-            this.lblTo.Left = (this.dtpFrom.Left + num) + 5;
-            this.dtpTo.Left = (this.lblTo.Left + this.lblTo.Width) + 2;
-            this.dtpTo.Width = num;
+            int pickerWidth = (base.Width - this.lblFrom.Width - 50) / 2;
+            this.dtpFrom.Width = pickerWidth;
+            this.lblTo.Left = this.dtpFrom.Left + pickerWidth + 5;
+            this.dtpTo.Left = this.lblTo.Left + this.lblTo.Width + 2;
+            this.dtpTo.Width = pickerWidth;
         }
 
         private void RBSDateRangeResizeVertical()
@@ -351,31 +351,30 @@ namespace Bralerio.Windows.Forms
                 this.chkBox.Location = new Point(12, 0);
                 this.lblFrom.Location = new Point(10, 21);
                 this.lblTo.Location = new Point(10, 51);
-                int num = (base.Height - 10) / 2;
-                int num2 = 0;
-                int num3 = this.lblFrom.Width + this.lblFrom.Left;
-                int num4 = base.Width - num3;
-                int num5 = (int) this.Font.Size;
+                int rowHeight = (base.Height - 10) / 2;
+                int pickerLeft = this.lblFrom.Width + this.lblFrom.Left;
+                int pickerAreaWidth = base.Width - pickerLeft;
+                int fontSize = (int) this.Font.Size;
                 this.grpBox.Width = base.Width;
                 this.grpBox.Height = base.Height;
-                // In this calculation num is half of (Height - 10), which is the band given to
-                // each row. The font size in points is added as a rough offset below the caption.
-                // For example, Height 90 with lblFrom.Height 16 and an 8-point font gives num =
-                // 40, then (40 - 16) / 2 / 2 = 6, and 6 + 8 + 7 = 21.
-                num2 = (((num - this.lblFrom.Height) / 2) / 2) + num5 + 7;
-                this.lblFrom.Top = num2;
+                // rowHeight is half of (Height - 10), which is the band given to each row. The
+                // font size in points is added as a rough offset below the caption. For example,
+                // Height 90 with lblFrom.Height 16 and an 8-point font gives rowHeight = 40, then
+                // (40 - 16) / 2 / 2 = 6, and 6 + 8 + 7 = 21.
+                int top = (rowHeight - this.lblFrom.Height) / 2 / 2 + fontSize + 7;
+                this.lblFrom.Top = top;
                 // The second row begins one band lower, moved back up by the font size, so a
                 // taller font draws the two rows closer together.
-                this.lblTo.Top = (num + num2) - num5;
+                this.lblTo.Top = rowHeight + top - fontSize;
                 // This is the same formula as for the labels but uses the picker height, so each
                 // picker is centred against its own label row.
-                num2 = (((num - this.dtpFrom.Height) / 2) / 2) + num5 + 7;
-                this.dtpFrom.Top = num2;
-                this.dtpTo.Top = (num + num2) - num5;
-                this.dtpFrom.Left = num3;
-                this.dtpTo.Left = num3;
-                this.dtpFrom.Width = num4 - 12;
-                this.dtpTo.Width = num4 - 12;
+                top = (rowHeight - this.dtpFrom.Height) / 2 / 2 + fontSize + 7;
+                this.dtpFrom.Top = top;
+                this.dtpTo.Top = rowHeight + top - fontSize;
+                this.dtpFrom.Left = pickerLeft;
+                this.dtpTo.Left = pickerLeft;
+                this.dtpFrom.Width = pickerAreaWidth - 12;
+                this.dtpTo.Width = pickerAreaWidth - 12;
             }
             catch (Exception exception)
             {
