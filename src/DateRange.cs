@@ -17,9 +17,9 @@ namespace Bralerio.Windows.Forms
         private const string ERROR_MESSAGE = "Please enter a valid date.";
         private string msText = "Date Range";
         private bool mbShowErrorMessage = false;
-        private string msErrorMessage = "Please enter a valid date.";
-        private string msRangeValidateMessage = "'From Date' cannot be greater than 'To Date'";
-        private string msDateSeperators = "-/ .";
+        private string msErrorMessage = ERROR_MESSAGE;
+        private string msRangeValidateMessage = DATE_RANGE_VALIDATE_MESSAGE;
+        private string msDateSeperators = DATE_SEPERATORS;
         private Container components;
         private GroupBox grpBox;
         private ControlDisplayStyle displayStyle;
@@ -421,7 +421,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(ControlDisplayStyle.Horizontal), Description("Indicates whether the Control is displayed in Horizontal or Vertical style."), Browsable(true), Category("Bralerio")]
+        [DefaultValue(ControlDisplayStyle.Horizontal), Description("Indicates whether the Control is displayed in Horizontal or Vertical style."), Browsable(true), Category(CUSTOM_CATEGORY)]
         public ControlDisplayStyle DisplayStyle
         {
             get
@@ -435,7 +435,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(false), Category("Bralerio"), Browsable(true), Description("Gets or Sets whether the Week Day is visible or not.")]
+        [DefaultValue(false), Category(CUSTOM_CATEGORY), Browsable(true), Description("Gets or Sets whether the Week Day is visible or not.")]
         public bool ShowWeekDay
         {
             get
@@ -450,7 +450,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(true), Category("Bralerio"), Description("Gets or Sets a value indicating whether the CheckBox is displayed."), Browsable(true)]
+        [DefaultValue(true), Category(CUSTOM_CATEGORY), Description("Gets or Sets a value indicating whether the CheckBox is displayed."), Browsable(true)]
         public bool CheckBoxVisibile
         {
             get
@@ -465,7 +465,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Category("Bralerio"), DefaultValue(false), Description("Gets or Sets whether the Error Message should be shown with validation errors.")]
+        [Browsable(true), Category(CUSTOM_CATEGORY), DefaultValue(false), Description("Gets or Sets whether the Error Message should be shown with validation errors.")]
         public bool ShowErrorMessage
         {
             get
@@ -480,7 +480,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Description("Gets or Sets Error Message string for the date validation error."), DefaultValue("Please enter a valid date."), Category("Bralerio"), Browsable(true)]
+        [Description("Gets or Sets Error Message string for the date validation error."), DefaultValue(ERROR_MESSAGE), Category(CUSTOM_CATEGORY), Browsable(true)]
         public string ErrorMessage
         {
             get
@@ -495,7 +495,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue("'From Date' cannot be greater than 'To Date'"), Description("Gets or Sets Error Message string for the Date Range validation error."), Category("Bralerio"), Browsable(true)]
+        [DefaultValue(DATE_RANGE_VALIDATE_MESSAGE), Description("Gets or Sets Error Message string for the Date Range validation error."), Category(CUSTOM_CATEGORY), Browsable(true)]
         public string DateRangeValidateMessage
         {
             get
@@ -508,7 +508,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Description("Gets or Sets Date Seperators. Use multiple characters without any seperater."), Browsable(true), Category("Bralerio"), DefaultValue("-/ .")]
+        [Description("Gets or Sets Date Seperators. Use multiple characters without any seperater."), Browsable(true), Category(CUSTOM_CATEGORY), DefaultValue(DATE_SEPERATORS)]
         public string DateSeperators
         {
             get
@@ -523,7 +523,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(typeof(DateTime), "31/Dec/9998"), Description("Gets or Sets the Maximum selectable Date."), Browsable(true), Category("Bralerio")]
+        [DefaultValue(typeof(DateTime), "31/Dec/9998"), Description("Gets or Sets the Maximum selectable Date."), Browsable(true), Category(CUSTOM_CATEGORY)]
         public DateTime MaxDate
         {
             // The getter reads only dtpFrom, so the value returned matches the pickers only while
@@ -539,7 +539,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Category("Bralerio"), Description("Gets or Sets the Minimum selectable Date."), DefaultValue(typeof(DateTime), "01/Jan/1753")]
+        [Browsable(true), Category(CUSTOM_CATEGORY), Description("Gets or Sets the Minimum selectable Date."), DefaultValue(typeof(DateTime), "01/Jan/1753")]
         public DateTime MinDate
         {
             get
@@ -553,7 +553,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"), Browsable(true), Description("Gets or sets the font used to display the calendar.")]
+        [Category(CUSTOM_CATEGORY), Browsable(true), Description("Gets or sets the font used to display the calendar.")]
         public System.Drawing.Font CalendarFont
         {
             get
@@ -567,7 +567,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Category("Bralerio"), Description("Gets or sets the color used to display text within a month.")]
+        [Browsable(true), Category(CUSTOM_CATEGORY), Description("Gets or sets the color used to display text within a month.")]
         public System.Drawing.Color CalendarForeColor
         {
             get
@@ -581,7 +581,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Description("Gets or sets the background color displayed within the month."), Category("Bralerio")]
+        [Browsable(true), Description("Gets or sets the background color displayed within the month."), Category(CUSTOM_CATEGORY)]
         public System.Drawing.Color CalendarMonthBackground
         {
             get
@@ -595,7 +595,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"), Browsable(true), Description("Gets or sets the background color displayed in the calendar's title.")]
+        [Category(CUSTOM_CATEGORY), Browsable(true), Description("Gets or sets the background color displayed in the calendar's title.")]
         public System.Drawing.Color CalendarTitleBackColor
         {
             get
@@ -609,7 +609,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Category("Bralerio"), Description("Gets or sets the color used to display text within the calendar's title.")]
+        [Browsable(true), Category(CUSTOM_CATEGORY), Description("Gets or sets the color used to display text within the calendar's title.")]
         public System.Drawing.Color CalendarTitleForeColor
         {
             get
@@ -623,7 +623,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"), Browsable(true), Description("The color used to diplay header day and trailing day text. Header and traling days are the days from the previous and following months that appear on the current month calendar.")]
+        [Category(CUSTOM_CATEGORY), Browsable(true), Description("The color used to diplay header day and trailing day text. Header and traling days are the days from the previous and following months that appear on the current month calendar.")]
         public System.Drawing.Color CalendarTrailingForeColor
         {
             get
@@ -637,7 +637,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Description("Gets or sets the Foreground color used in Date Control."), Category("Bralerio")]
+        [Browsable(true), Description("Gets or sets the Foreground color used in Date Control."), Category(CUSTOM_CATEGORY)]
         public System.Drawing.Color DateForeColor
         {
             get
@@ -651,7 +651,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"), Description("Gets or sets the current date time value for 'Start Date' control."), Browsable(true)]
+        [Category(CUSTOM_CATEGORY), Description("Gets or sets the current date time value for 'Start Date' control."), Browsable(true)]
         public DateTime StartDateValue
         {
             get
@@ -667,7 +667,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), Category("Bralerio"), Description("Gets or sets the current date time value for 'End Date' control.")]
+        [Browsable(true), Category(CUSTOM_CATEGORY), Description("Gets or sets the current date time value for 'End Date' control.")]
         public DateTime EndDateValue
         {
             get
@@ -681,7 +681,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Description("Controls how the month drop down is aligned to the DateTimePicker. Can be LEFT or RIGHT."), DefaultValue(LeftRightAlignment.Left), Browsable(true), Category("Bralerio")]
+        [Description("Controls how the month drop down is aligned to the DateTimePicker. Can be LEFT or RIGHT."), DefaultValue(LeftRightAlignment.Left), Browsable(true), Category(CUSTOM_CATEGORY)]
         public LeftRightAlignment DropDownAlign
         {
             get
@@ -695,7 +695,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(true), DefaultValue("Date Range"), Category("Bralerio"), Description("The text contained in the control.")]
+        [Browsable(true), DefaultValue("Date Range"), Category(CUSTOM_CATEGORY), Description("The text contained in the control.")]
         public string DateRangeText
         {
             get
@@ -712,7 +712,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(false), Browsable(true), Category("Bralerio"), Description("Determine whether the value of date control can be blank.")]
+        [DefaultValue(false), Browsable(true), Category(CUSTOM_CATEGORY), Description("Determine whether the value of date control can be blank.")]
         public bool AllowBlankDate
         {
             get
@@ -727,7 +727,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Browsable(false), Category("Bralerio"), Description("Determine whether the Start Date control is having any value."), DefaultValue(false)]
+        [Browsable(false), Category(CUSTOM_CATEGORY), Description("Determine whether the Start Date control is having any value."), DefaultValue(false)]
         public bool IsStartDateEmpty
         {
             get
@@ -736,7 +736,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(false), Browsable(false), Description("Determine whether the End Date control is having any value."), Category("Bralerio")]
+        [DefaultValue(false), Browsable(false), Description("Determine whether the End Date control is having any value."), Category(CUSTOM_CATEGORY)]
         public bool IsEndDateEmpty
         {
             get
@@ -745,7 +745,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"), Description("Determines whether the value in this control has to be considered or not."), DefaultValue(true), Browsable(true)]
+        [Category(CUSTOM_CATEGORY), Description("Determines whether the value in this control has to be considered or not."), DefaultValue(true), Browsable(true)]
         public bool Checked
         {
             get
@@ -758,7 +758,7 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [DefaultValue(CheckState.Checked), Description("Gets or sets the state of the checkbox"), Browsable(true), Category("Bralerio")]
+        [DefaultValue(CheckState.Checked), Description("Gets or sets the state of the checkbox"), Browsable(true), Category(CUSTOM_CATEGORY)]
         public CheckState CheckState
         {
             get

@@ -745,7 +745,7 @@ namespace Bralerio.Windows.Forms
         ///<summary>
         ///. Controls whether the week day is shown in the control.
         ///</summary>
-        [System.ComponentModel.Category("Bralerio"), 
+        [System.ComponentModel.Category(CUSTOM_CATEGORY), 
             System.ComponentModel.Browsable(true), 
             System.ComponentModel.DefaultValue(false),
         System.ComponentModel.Description("Gets or Sets whether the Week Day is visible or not.")]

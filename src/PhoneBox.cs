@@ -55,8 +55,8 @@ namespace Bralerio.Windows.Forms
 
         #region " Public Property "
 
-        [Category("Bralerio"),
-        Description("Specifies the maximum number of characters that can be entered into the edit control."),
+        [Category(CUSTOM_CATEGORY),
+        Description(MAX_LENGHTH_DESCRIPTION),
         Browsable(true),
         DefaultValue(DEFAULT_MAX_LENGTH_AREA)]
         public short MaxLengthAreaCode
@@ -73,8 +73,8 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"),
-        Description("Specifies the maximum number of characters that can be entered into the edit control."),
+        [Category(CUSTOM_CATEGORY),
+        Description(MAX_LENGHTH_DESCRIPTION),
         Browsable(true),
         DefaultValue(DEFAULT_MAX_LENGTH_PHONE)]
         public short MaxLengthPhoneNumber
@@ -89,8 +89,8 @@ namespace Bralerio.Windows.Forms
             }
         }
 
-        [Category("Bralerio"),
-        Description("Specifies the maximum number of characters that can be entered into the edit control."),
+        [Category(CUSTOM_CATEGORY),
+        Description(MAX_LENGHTH_DESCRIPTION),
         Browsable(true),
         DefaultValue(DEFAULT_MAX_LENGTH_EXTN)]
         public short MaxLengthExtension
