@@ -76,8 +76,8 @@ namespace Bralerio.Windows.Forms
             // falls back to before any range has passed.
             this.dtmFrom = this.dtpFrom.Value;
             this.dtmTo = this.dtpTo.Value;
-            base.Resize += new EventHandler(this.RBSDateRange_Resize);
-            base.FontChanged += new EventHandler(this.RBSDateRange_FontChanged);
+            this.Resize += new EventHandler(this.RBSDateRange_Resize);
+            this.FontChanged += new EventHandler(this.RBSDateRange_FontChanged);
             this.chkBox.CheckedChanged += new EventHandler(this.chkBox_CheckedChanged);
             // The style was set to Horizontal a few lines above, so this always runs and the From
             // label shows the range text from the start.
@@ -161,7 +161,7 @@ namespace Bralerio.Windows.Forms
             this.lblFrom = new Label();
             this.chkBox = new CheckBox();
             this.grpBox.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.grpBox.Controls.Add(this.dtpTo);
             this.grpBox.Controls.Add(this.dtpFrom);
             this.grpBox.Controls.Add(this.lblTo);
@@ -214,12 +214,12 @@ namespace Bralerio.Windows.Forms
             this.chkBox.Size = new Size(14, 16);
             this.chkBox.TabIndex = 0;
             this.chkBox.Text = "chkSelect";
-            base.Controls.Add(this.chkBox);
-            base.Controls.Add(this.grpBox);
-            base.Name = "DateRange";
-            base.Size = new Size(282, 21);
+            this.Controls.Add(this.chkBox);
+            this.Controls.Add(this.grpBox);
+            this.Name = "DateRange";
+            this.Size = new Size(282, 21);
             this.grpBox.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         public bool ValidateDateRange()
@@ -275,7 +275,7 @@ namespace Bralerio.Windows.Forms
         /// </summary>
         private void RBSDateRange_FontChanged(object sender, EventArgs e)
         {
-            Font font = base.Font;
+            Font font = this.Font;
             this.grpBox.Font = font;
             this.lblFrom.Font = font;
             this.lblTo.Font = font;
@@ -319,10 +319,10 @@ namespace Bralerio.Windows.Forms
 
         private void RBSDateRangeResizeHorizontal()
         {
-            base.Height = 21;
+            this.Height = 21;
             // The group box starts at x = -2 and is 17 pixels wider than the control, so its left
             // and right frame lines fall outside the visible area.
-            this.grpBox.Width = base.Width + 17;
+            this.grpBox.Width = this.Width + 17;
             // The y = -13 offset pushes the caption and top border above the 21-pixel control
             // height, so in horizontal mode only the labels and pickers show.
             this.grpBox.Location = new Point(-2, -13);
@@ -334,7 +334,7 @@ namespace Bralerio.Windows.Forms
             this.dtpTo.Top = 13;
             // Both pickers get the same width. The 50 pixels cover the gaps and the "To" label.
             // For example, Width 282 with lblFrom.Width 31 gives (282 - 31 - 50) / 2 = 100.
-            int pickerWidth = (base.Width - this.lblFrom.Width - 50) / 2;
+            int pickerWidth = (this.Width - this.lblFrom.Width - 50) / 2;
             this.dtpFrom.Width = pickerWidth;
             this.lblTo.Left = this.dtpFrom.Left + pickerWidth + 5;
             this.dtpTo.Left = this.lblTo.Left + this.lblTo.Width + 2;
@@ -351,12 +351,12 @@ namespace Bralerio.Windows.Forms
                 this.chkBox.Location = new Point(12, 0);
                 this.lblFrom.Location = new Point(10, 21);
                 this.lblTo.Location = new Point(10, 51);
-                int rowHeight = (base.Height - 10) / 2;
+                int rowHeight = (this.Height - 10) / 2;
                 int pickerLeft = this.lblFrom.Width + this.lblFrom.Left;
-                int pickerAreaWidth = base.Width - pickerLeft;
+                int pickerAreaWidth = this.Width - pickerLeft;
                 int fontSize = (int) this.Font.Size;
-                this.grpBox.Width = base.Width;
-                this.grpBox.Height = base.Height;
+                this.grpBox.Width = this.Width;
+                this.grpBox.Height = this.Height;
                 // rowHeight is half of (Height - 10), which is the band given to each row. The
                 // font size in points is added as a rough offset below the caption. For example,
                 // Height 90 with lblFrom.Height 16 and an 8-point font gives rowHeight = 40, then
