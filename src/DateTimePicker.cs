@@ -582,8 +582,6 @@ namespace Bralerio.Windows.Forms
 		///<returns>Returns True for formatted date or False for NonFormatted Date.</returns>
 		private bool ValidateLANRERODateTime()
 		{
-			DateTime blankDateTime = new DateTime();
-
 			// Fewer than five characters cannot hold day, month and year, so such text is rejected
 			// before parsing.
 			if(this.txtBox.Text.Length < 5)
@@ -591,13 +589,13 @@ namespace Bralerio.Windows.Forms
 				return false;
 			}
 
-			blankDateTime =	ConvertToDateTime(txtBox.Text);
+			DateTime enteredDate = ConvertToDateTime(txtBox.Text);
 				
-			if (blankDateTime.Equals(new DateTime()))
+			if (enteredDate.Equals(new DateTime()))
 			{
 				return false;
 			}
-			else if (blankDateTime >dtpDate.MaxDate || blankDateTime < dtpDate.MinDate)
+			else if (enteredDate >dtpDate.MaxDate || enteredDate < dtpDate.MinDate)
 			{
 				return false;
 			}			
@@ -606,8 +604,8 @@ namespace Bralerio.Windows.Forms
 				// Setting the picker raises dtpDate_ValueChanged, which rewrites the text in
 				// international form; the British form is written afterwards so it stays while the
 				// text box has focus.
-				dtpDate.Value =blankDateTime;
-				txtBox.Text =blankDateTime.ToString(DATE_BRITISH, System.Globalization.CultureInfo.InvariantCulture);
+				dtpDate.Value =enteredDate;
+				txtBox.Text =enteredDate.ToString(DATE_BRITISH, System.Globalization.CultureInfo.InvariantCulture);
 				return true;
 			}
 		}
