@@ -683,14 +683,14 @@ namespace Bralerio.Windows.Forms
 		//validates the length provided.
 		private bool IsMaxLengthValid(short length)
 		{
-			bool b = false;
+			bool valid = false;
 			
 			// validate the length provided is with in documented bounds.
 			if (length <= AddressBox.MAX_LENGTH && length >= AddressBox.MIN_LENGTH)
 			{
-				b = true;
+				valid = true;
 			}
-			return b;
+			return valid;
 		}
 
 		#endregion
