@@ -31,10 +31,10 @@ namespace Bralerio.Windows.Forms.Tests
 		[Fact]
 		public void TypedDateIsReadOnLeavingAndShownBritishOnEntering()
 		{
-			Assert.Equal(DateTime.Today.ToString("dd MMM yyyy"), text.Text);
+			Assert.Equal(DateTime.Today.ToString("dd MMM yyyy", CultureInfo.InvariantCulture), text.Text);
 
 			Host.Focus(text);
-			Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy"), text.Text);
+			Assert.Equal(DateTime.Today.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture), text.Text);
 			text.SelectAll();
 			Host.Type(text, "05a-08x 2010");
 			Assert.Equal("05-08 2010", text.Text);
